@@ -1,0 +1,52 @@
+namespace Ace.Routing.Matcher
+{
+    using System;
+    using System.Collections.Generic;
+    using Ace.Container;
+
+    /// <summary>
+    /// Holds one shared matcher instance per type name, created when the factory is built.
+    /// </summary>
+    public class MatcherFactory : IMatcherFactory
+    {
+        private readonly IServiceProvider _serviceProvider;
+        private readonly Dictionary<string, IMatcher> _matchers;
+
+        public MatcherFactory(IServiceProvider serviceProvider)
+        {
+            _serviceProvider = serviceProvider;
+            _matchers = new Dictionary<string, IMatcher>();
+            RegisterDefaultMatchers();
+        }
+
+        /// <summary>
+        /// An unknown type name returns null rather than throwing, so callers must check the
+        /// result.
+        /// </summary>
+        public IMatcher GetMatcher(string matcherType)
+        {
+            // Dictionary lookup is case-sensitive, so the type name must match the registered key
+            // exactly.
+            if (!_matchers.ContainsKey(matcherType)) {
+                return null;
+            }
+
+            return _matchers[matcherType];
+        }
+
+        private void RegisterDefaultMatchers()
+        {
+            RegisterMatcher<IntegerMatcher>(IntEnum.IntString.Int);
+            RegisterMatcher<StringMatcher>(IntEnum.IntString.String);
+            RegisterMatcher<CollectionMatcher>(IntEnum.IntString.Collection);
+            RegisterMatcher<RegexMatcher>(IntEnum.IntString.Regex);
+        }
+
+        private void RegisterMatcher<T>(string matcherType) where T : IMatcher
+        {
+            // Assigning by index lets a later registration of the same name replace the earlier
+            // matcher.
+            _matchers[matcherType] = ActivatorUtils.CreateInstanceAsT<T>(_serviceProvider);
+        }
+    }
+}
