@@ -2,7 +2,7 @@ namespace Ace.Routing.Matcher
 {
     using System;
     using System.Collections.Generic;
-    using Ace.Container;
+    using Microsoft.Extensions.DependencyInjection;
 
     /// <summary>
     /// Holds one shared matcher instance per type name, created when the factory is built.
@@ -46,7 +46,7 @@ namespace Ace.Routing.Matcher
         {
             // Assigning by index lets a later registration of the same name replace the earlier
             // matcher.
-            _matchers[matcherType] = ActivatorUtils.CreateInstanceAsT<T>(_serviceProvider);
+            _matchers[matcherType] = ActivatorUtilities.CreateInstance<T>(_serviceProvider);
         }
     }
 }
