@@ -1,5 +1,6 @@
 namespace Ace.Routing.Matcher
 {
+    using System.Text.RegularExpressions;
     using Ace.Routing.Routes;
 
     /// <summary>
@@ -23,7 +24,7 @@ namespace Ace.Routing.Matcher
             // The first pattern that fits ends the search, so pattern order affects only speed.
             foreach (var constraint in routeNode.Constraints)
             {
-                if (RegExpUtils.Test(token, constraint))
+                if (Regex.IsMatch(token, constraint))
                 {
                     return true;
                 }
