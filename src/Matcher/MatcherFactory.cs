@@ -36,10 +36,10 @@ namespace Ace.Routing.Matcher
 
         private void RegisterDefaultMatchers()
         {
-            RegisterMatcher<IntegerMatcher>(IntEnum.IntString.Int);
-            RegisterMatcher<StringMatcher>(IntEnum.IntString.String);
-            RegisterMatcher<CollectionMatcher>(IntEnum.IntString.Collection);
-            RegisterMatcher<RegexMatcher>(IntEnum.IntString.Regex);
+            RegisterMatcher<IntegerMatcher>(MatcherTypes.Int);
+            RegisterMatcher<StringMatcher>(MatcherTypes.String);
+            RegisterMatcher<CollectionMatcher>(MatcherTypes.Collection);
+            RegisterMatcher<RegexMatcher>(MatcherTypes.Regex);
         }
 
         private void RegisterMatcher<T>(string matcherType) where T : IMatcher
